@@ -18,7 +18,7 @@ namespace IT_ABS
         private bool EnviaCodigo(string Codigo)
         {
             foreach (string s in Codigo.Substring(1).Split('#'))
-                File.AppendAllText(Porta, char.ConvertFromUtf32(int.Parse(s)));
+                using (Stream f = File.Open(Porta, FileMode.Append)) f.WriteByte(byte.Parse(s));
             return true;
         }
 
