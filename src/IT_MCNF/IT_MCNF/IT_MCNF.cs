@@ -20,8 +20,7 @@ namespace IT_MCNF
 
         public override bool FecharCupom(decimal Troco, List<string> MensPromocional, string MsgRodape)
         {
-            bool Ok = base.FecharCupom(Troco, MensPromocional, MsgRodape);
-            return Ok;
+            return base.FecharCupom(Troco, MensPromocional, MsgRodape);
         }
 
         public override bool Lista(List<string> Linhas)
