@@ -9,7 +9,7 @@ void Confere(Func<IT_MCNF.IT_MCNF, bool> Job, string Esperado)
         Falhou++;
 }
 Confere(I => I.Lista(new List<string> { "A", "B" }), "\u0011A\r\nB\r\n");
-Confere(I => I.AcionaGuilhotina(), "\x1b\x11");
-Confere(I => I.FecharCupom(2.5m, new List<string> { "X" }, "Fim"), "\x11TROCO: " + 2.5m.ToString("N2") + "\r\nX\r\nFim\r\n\x1b\x11\x1bp0\u001b0");
+Confere(I => I.AcionaGuilhotina(), "\u001b\u0011");
+Confere(I => I.FecharCupom(2.5m, new List<string> { "X" }, "Fim"), "\u0011TROCO: " + 2.5m.ToString("N2") + "\r\nX\r\nFim\r\n\u001b\u0011\u001bp0\u001b0");
 Console.WriteLine(Passou + " passed, " + Falhou + " failed");
 return Falhou;
